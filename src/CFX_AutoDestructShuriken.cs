@@ -1,0 +1,34 @@
+using UnityEngine;
+using System.Collections;
+
+[RequireComponent(typeof(ParticleSystem))]
+public class CFX_AutoDestructShuriken : MonoBehaviour
+{
+    public bool OnlyDeactivate;
+
+    void OnEnable()
+    {
+        StartCoroutine("CheckIfAlive");
+    }
+
+    IEnumerator CheckIfAlive ()
+    {
+        while(true) {            
+            // Polls every half second rather than every frame; IsAlive(true) also counts child
+            // particle systems.
+            yield return new WaitForSeconds(0.5f);
+            if(!particleSystem.IsAlive(true))
+            {
+                if(OnlyDeactivate)
+                { 
+                    // Deactivating keeps the object for reuse; OnEnable restarts the check when it
+                    // is enabled again.
+                    gameObject.SetActive(false);
+                }
+                else
+                    Destroy(gameObject);
+                break;
+            }
+        }
+    }
+}
