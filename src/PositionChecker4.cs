@@ -869,7 +869,7 @@ public class PositionChecker4 : MonoBehaviour
 						Cubes [0].transform.position = LevelCalling4.myScript.ShapesPositions [3];
 				}
 				if (Shape14 == true) {
-						Cubes [0].transform.position = LevelCalling4.myScript.ShapesPositions [0];
+						Cubes [0].transform.position = LevelCalling4.myScript.ShapesPositions [1];
 				}
 				if (Shape15 == true) {
 						Cubes [0].transform.position = LevelCalling4.myScript.ShapesPositions [0];
