@@ -49,12 +49,18 @@ public class MenuTests : Play
         Assert.True(Menu.GUI_Store.activeSelf);
     }
 
-    [Fact]
-    public void StoreRestoresANoAdsPurchaseFoundInTheInventory()
+    // The store, once its buttons answer.
+    static void OpenStore()
     {
         StartGame();
         Tap("Icon_Store");
         Host.Run(2);
+    }
+
+    [Fact]
+    public void StoreRestoresANoAdsPurchaseFoundInTheInventory()
+    {
+        OpenStore();
         Assert.True(Menu.Btn_Buy_NoAdds.gameObject.activeSelf);
         GoogleIAB.Own(GoogleIAB.Products.Single());
         Tap("Icon_Home_Store");
@@ -68,9 +74,7 @@ public class MenuTests : Play
     [Fact]
     public void BuyNoAdsIsUnpaidSoNothingIsUnlockedAndHomeGoesBackToTheMenu()
     {
-        StartGame();
-        Tap("Icon_Store");
-        Host.Run(2);
+        OpenStore();
         Tap("Btn_Buy_NoAdds");
         Assert.Equal(3, GoogleIAB.Products.Count);
         Assert.Equal("false", PlayerPrefs.GetString(NoAds));
@@ -87,9 +91,7 @@ public class MenuTests : Play
     [Fact]
     public void BuyNoAdsThatBillingFindsPaidHidesTheButton()
     {
-        StartGame();
-        Tap("Icon_Store");
-        Host.Run(2);
+        OpenStore();
         GoogleIAB.Own(GoogleIAB.Products.Single());
         Tap("Btn_Buy_NoAdds");
         Assert.Equal("true", PlayerPrefs.GetString(NoAds));
