@@ -10,7 +10,6 @@ namespace UnityEngine
         public Vector2(float x, float y) { this.x = x; this.y = y; }
         public static Vector2 zero { get { return new Vector2(0, 0); } }
         public static Vector2 operator +(Vector2 a, Vector2 b) { return new Vector2(a.x + b.x, a.y + b.y); }
-        public override string ToString() { return ((Vector3)this).ToString(); }
     }
 
     public struct Vector3
@@ -69,7 +68,6 @@ namespace UnityEngine
     public static class Mathf
     {
         public static int Abs(int value) { return Math.Abs(value); }
-        public static float Abs(float value) { return Math.Abs(value); }
         public static int CeilToInt(float f) { return (int)Math.Ceiling(f); }
     }
 

@@ -71,7 +71,6 @@ namespace UnityEngine
         public static void SetInt(string key, int value) { Set(key, value); }
         public static void SetFloat(string key, float value) { Set(key, value); }
         public static void SetString(string key, string value) { Set(key, value); }
-        public static void DeleteAll() { values.Clear(); Save(); }
 
         // Host side
         public static IEnumerable<KeyValuePair<string, object>> All { get { return values; } }
