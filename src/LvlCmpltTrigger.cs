@@ -29,6 +29,8 @@ public class LvlCmpltTrigger : MonoBehaviour
 		if(Input.GetMouseButtonUp(0) && MyDrag.Is_Moving)			
 		{	
 			print("Mouse UOOOOOOOOOOOp");
+			Counting = 0;
+			PositionFixed = new bool[4];
 			// Indices 1..9 match the cells GridCreator3 fills; index 0 is never a cell.
 			for(int i=1 ; i<10; i++)
 			{

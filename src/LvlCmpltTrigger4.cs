@@ -27,6 +27,8 @@ public class LvlCmpltTrigger4 : MonoBehaviour {
 		if (Input.GetMouseButtonUp(0))
 		{
 			print ("Mouse UOOOOOOOOOOOp");
+			Counting=0;
+			CountingCube=new int[5];
 			
 			// Only GridPos entries 1 to 16 are compared; entry 0 is never a target cell.
 			for( int j=1;j<=16;j++)

@@ -37,6 +37,8 @@ public class LvlCmpltTrigger5 : MonoBehaviour
 		{
 
 			print ("Mouse UOOOOOOOOOOOp");
+			Counting = 0;
+			CountingCube = new int[6];
 			// Starts at index 1, so GridPos[0] is never compared. Positions are compared with
 			// Vector3 ==, which matches only when a piece is snapped onto the cell.
 			for (int j=1; j<=25; j++)
@@ -387,8 +389,8 @@ public class LvlCmpltTrigger5 : MonoBehaviour
 		{
 				if (CountingCube [0] == 1  && CountingCube [1] == 1 && CountingCube [2] == 1 && CountingCube [3] == 1 && CountingCube [4] == 1 && CountingCube [5] == 1) {
 						
-						// Counting is set only here and never cleared in this class, so once all
-						// six slots are 1 it stays at 6.
+						// Counting is set only here; each release clears it first, so it is 6 only
+						// when all six shapes are on cells at that release.
 						Counting = 6;
 
 				}

@@ -143,8 +143,10 @@ public class LevelTests : Play
         var before = Names();
         StartLevel(level);
         Host.Run(3);
-        Solve(leaveOut: 0);
+        Place(0);
         Drop(Pieces[0], new Vector3(0, 3));
+        Solve(leaveOut: 0);
+        Drop(Pieces[0], Fit(1));
         Assert.True(MyDrag.Is_Moving);
         Assert.Equal(level - 1, PlayerPrefs.GetInt(gameEnum.LevelsUnlocked));
 
