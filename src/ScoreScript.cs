@@ -33,7 +33,7 @@ public class ScoreScript : MonoBehaviour {
 			MenuGUIScript.myScript.TimeToDisplay.text = Timer.myScript.MyTime.text;
 			// A rounded clock of zero divides by zero and gives an infinite score, which is then
 			// added to the saved total.
-			Score =  1000 /(Mathf.Abs (Timer.roundedRestSeconds)/2);
+			Score =  1000 /(Mathf.Abs (Timer.roundedRestSeconds)/2f);
 			MenuGUIScript.myScript.LevelScore.text = Score.ToString ();
 			TotalScore = TotalScore + Score;
 			MenuGUIScript.myScript.TotalScore.text = TotalScore.ToString ();
@@ -48,7 +48,7 @@ public class ScoreScript : MonoBehaviour {
 		if(LevelSelectionGUI.myScript.SelectedlevelCount > 5 && LevelSelectionGUI.myScript.SelectedlevelCount <=15)
 		{
 			MenuGUIScript.myScript.TimeToDisplay.text = Timer.myScript.MyTime.text;
-			Score = 5000 / (Mathf.Abs(Timer.roundedRestSeconds)/2);
+			Score = 5000 / (Mathf.Abs(Timer.roundedRestSeconds)/2f);
 			MenuGUIScript.myScript.LevelScore.text = Score.ToString ();
 			TotalScore = TotalScore + Score;
 			MenuGUIScript.myScript.TotalScore.text = TotalScore.ToString ();
@@ -61,7 +61,7 @@ public class ScoreScript : MonoBehaviour {
 		if(LevelSelectionGUI.myScript.SelectedlevelCount >15 && LevelSelectionGUI.myScript.SelectedlevelCount <=25)
 		{
 			MenuGUIScript.myScript.TimeToDisplay.text = Timer.myScript.MyTime.text;
-			Score = 10000 / (Mathf.Abs(Timer.roundedRestSeconds)/2);
+			Score = 10000 / (Mathf.Abs(Timer.roundedRestSeconds)/2f);
 			MenuGUIScript.myScript.LevelScore.text = Score.ToString ();
 			TotalScore = TotalScore + Score;
 			MenuGUIScript.myScript.TotalScore.text = TotalScore.ToString ();

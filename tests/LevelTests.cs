@@ -113,7 +113,7 @@ public class LevelTests : Play
         var before = Names();
         CompleteLevel1();
         int seconds = Timer.roundedRestSeconds;
-        Assert.Equal(1000 / (seconds / 2), ScoreScript.Score);
+        Assert.Equal(1000 / (seconds / 2f), ScoreScript.Score);
         Assert.Equal(ScoreScript.Score, PlayerPrefs.GetFloat("TotalScore"));
         Assert.Equal(1, PlayerPrefs.GetInt(gameEnum.LevelsUnlocked));
         Assert.False(Levels.LevelLocks[0].gameObject.activeSelf);
@@ -121,7 +121,7 @@ public class LevelTests : Play
 
         Host.Run(1.2f);
         Assert.Equal(before, Names());
-        Assert.Contains("submitScore YOUR_LEADERBOARD_ID_1 " + ScoreScript.Score, PlayGameServices.Sent);
+        Assert.Contains("submitScore YOUR_LEADERBOARD_ID_1 " + (long)ScoreScript.Score, PlayGameServices.Sent);
         Assert.Equal("runActions LEVELCOMPLETE 1", gameConfigs.Asked.Last());
 
         Host.Run(2);
@@ -158,18 +158,18 @@ public class LevelTests : Play
     }
 
     [Theory]
-    [InlineData(3, 1000)]
-    [InlineData(10, 5000)]
-    [InlineData(20, 10000)]
-    public void ALevelScoresItsBandsBaseOverHalfTheClockAndAddsItToTheTotal(int level, int points)
+    [InlineData(3, 1, 2000)]
+    [InlineData(10, 25, 400)]
+    [InlineData(20, 5, 4000)]
+    public void ALevelScoresItsBandsBaseOverHalfTheClockAndAddsItToTheTotal(int level, int seconds, float points)
     {
         PlayerPrefs.SetFloat("TotalScore", 50);
         StartGame();
         Levels.SelectedlevelCount = level;
-        Timer.roundedRestSeconds = 40;
+        Timer.roundedRestSeconds = seconds;
         ScoreScript.myScript.ScoringDetails();
-        Assert.Equal(points / 20, ScoreScript.Score);
-        Assert.Equal(50 + points / 20, PlayerPrefs.GetFloat("TotalScore"));
+        Assert.Equal(points, ScoreScript.Score);
+        Assert.Equal(50 + points, PlayerPrefs.GetFloat("TotalScore"));
     }
 
     [Fact]
