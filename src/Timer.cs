@@ -2,7 +2,7 @@ using UnityEngine;
 using System;
 
 /// <summary>
-/// Counts time upward at half real speed while a shape is being dragged and shows it as mm:ss.
+/// Counts game time upward while a level is in play and shows it as mm:ss.
 /// </summary>
 public class Timer : MonoBehaviour {
 
@@ -40,11 +40,11 @@ public class Timer : MonoBehaviour {
 		myStyle.font = myFont;
 		myStyle.normal.textColor = Color.white;
 		myStyle.fontSize = Screen.width / 40;
-			if(MyDrag.Is_Moving == true)
+			// OnGUI runs once for each GUI event, so the clock moves on the frame's repaint only.
+			if(MyDrag.Is_Moving == true && Event.current.type == EventType.Repaint)
 			{			
 
-				// Halving deltaTime makes the clock run at half speed, so 10 real seconds add 5.
-				guiTime =  Time.deltaTime /2 + guiTime;
+				guiTime =  Time.deltaTime + guiTime;
 				restSeconds = countDownSeconds + guiTime;
 				
 			// An exact float comparison, so it rarely matches.

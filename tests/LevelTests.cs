@@ -101,9 +101,21 @@ public class LevelTests : Play
         StartLevel(1);
         Host.Run(64.8f);
         Assert.Equal("01:05", Menu.TimeOnGamePlay.text);
+
+        // Ten seconds of dragging a piece to and fro
+        Vector2 piece = Camera.main.WorldToScreenPoint(Position(Pieces[0]));
+        Input.Press(true);
+        for (int frame = 0; frame < 500; frame++)
+        {
+            Input.Point(piece + new Vector2(frame % 2, 0));
+            Host.Step();
+        }
+        Input.Press(false);
+        Host.Step();
+        Assert.Equal("01:15", Menu.TimeOnGamePlay.text);
         Tap("Btn_Pause");
         Host.Run(10);
-        Assert.Equal("01:05", Menu.TimeOnGamePlay.text);
+        Assert.Equal("01:15", Menu.TimeOnGamePlay.text);
     }
 
     [Fact]

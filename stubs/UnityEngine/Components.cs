@@ -188,6 +188,15 @@ namespace UnityEngine
         public static void DrawTexture(Rect position, Texture image) { }
     }
 
+    public enum EventType { MouseDown, MouseUp, MouseDrag, Repaint, Layout }
+
+    // The GUI event that OnGUI is called for.
+    public sealed class Event
+    {
+        public static Event current { get; internal set; }
+        public EventType type { get; internal set; }
+    }
+
     public static class GUIUtility
     {
         public static void RotateAroundPivot(float angle, Vector2 pivotPoint) { }

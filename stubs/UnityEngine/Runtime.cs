@@ -32,8 +32,9 @@ namespace UnityEngine
     // One pointer; touches mirror it as a single touch.
     public static class Input
     {
-        static Vector3 pointer;
+        static Vector3 pointer, lastPointer;
         static bool pressed, wasPressed, down, up;
+        internal static bool moved;
 
         public static Vector3 mousePosition { get { return pointer; } }
         public static bool GetMouseButton(int button) { return button == 0 && pressed; }
@@ -53,9 +54,14 @@ namespace UnityEngine
         {
             down = pressed && !wasPressed;
             up = !pressed && wasPressed;
+            moved = pointer != lastPointer;
         }
-        internal static void EndFrame() { wasPressed = pressed; }
-        internal static void Reset() { pointer = Vector3.zero; pressed = wasPressed = down = up = false; }
+        internal static void EndFrame()
+        {
+            wasPressed = pressed;
+            lastPointer = pointer;
+        }
+        internal static void Reset() { pointer = lastPointer = Vector3.zero; pressed = wasPressed = down = up = moved = false; }
     }
 
     // Kept in memory and, once the host names a file, loaded from it and saved to it on each change.
