@@ -17,9 +17,8 @@ public class TouchNDrag : MonoBehaviour {
 
 		if(Physics.Raycast (myRay ,out myHit)  && myHit.transform.tag  == "Cube")
 		{
-			// This sets the world position to the touch's screen pixel coordinates, not to a world
-			// point.
-			myHit.transform.position = Input.GetTouch(0).position;
+			// The touch's screen point is turned into a world point at the object's own depth.
+			myHit.transform.position = Camera.main.ScreenToWorldPoint(new Vector3(Input.GetTouch(0).position.x, Input.GetTouch(0).position.y, Camera.main.WorldToScreenPoint(myHit.transform.position).z));
 		}
 	}
 	// Update is called once per frame
@@ -35,7 +34,7 @@ public class TouchNDrag : MonoBehaviour {
 				
 				if(Physics.Raycast (myRay ,out myHit)  && myHit.transform.tag  == "Cube")
 				{
-					myHit.transform.position = Input.GetTouch(0).position;
+					myHit.transform.position = Camera.main.ScreenToWorldPoint(new Vector3(Input.GetTouch(0).position.x, Input.GetTouch(0).position.y, Camera.main.WorldToScreenPoint(myHit.transform.position).z));
 				}
 			}
 			

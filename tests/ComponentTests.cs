@@ -104,12 +104,14 @@ public class ComponentTests : Play
     public void TouchNDragMovesATouchedCubeTaggedObjectToTheTouchPoint()
     {
         MainCamera();
-        new GameObject("Toucher").AddComponent<TouchNDrag>();
         var cube = Box("Cube", Vector3.zero, "Cube");
+        cube.AddComponent<TouchNDrag>();
         Host.Step();
-        Vector2 touch = Camera.main.WorldToScreenPoint(Vector3.zero);
-        Press(Vector3.zero);
-        Assert.Equal((Vector3)touch, cube.transform.position);
+        Press(new Vector3(0.3f, 0.2f, 0));
+        Near(new Vector3(0.3f, 0.2f, 0), cube.transform.position);
+        PointAt(new Vector3(0.6f, 0.4f, 0));
+        Host.Step();
+        Near(new Vector3(0.6f, 0.4f, 0), cube.transform.position);
     }
 
     static GameObject Effect(bool onlyDeactivate)
