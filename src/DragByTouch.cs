@@ -95,10 +95,10 @@ public class DragByTouch : MonoBehaviour
 
 	void OnMouseUp()
 	{
-		// Checks only GridPos[0] to [4], so at least five entries are needed. A shape within 0.5
+		// Checks GridPos[1] to [4], the cells GridCreator fills. A shape within 0.5
 		// units snaps. The loop carries on from the snapped position, so a later slot within 0.5
 		// of it can take over.
-		for(int i = 0; i <= 4; i++)
+		for(int i = 1; i <= 4; i++)
 		{
 			Distance =  Vector3.Distance(transform.position,GridCreator.GridPos[i]);
 			print("Distance :" + Distance +" : "+i);
