@@ -1,5 +1,6 @@
 using UnityEngine;
 using System.Linq;
+using System.Globalization;
 
 public class pg_Util
 {
@@ -14,7 +15,7 @@ public class pg_Util
 		if (values.Length < 4) {
 			return new Color(1,0,1,1);
 		}
-		return new Color(float.Parse(values[0]),float.Parse(values[1]),float.Parse(values[2]),float.Parse(values[3]));
+		return new Color(float.Parse(values[0],CultureInfo.InvariantCulture),float.Parse(values[1],CultureInfo.InvariantCulture),float.Parse(values[2],CultureInfo.InvariantCulture),float.Parse(values[3],CultureInfo.InvariantCulture));
 	}
 }
 
