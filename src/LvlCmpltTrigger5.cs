@@ -11,12 +11,11 @@ public class LvlCmpltTrigger5 : MonoBehaviour
 		/// <summary>
 		/// Seven slots but only indices 0 to 5 are used, one per piece.
 		/// </summary>
-		private bool[] Is_ShapesInGrid = (new bool[7]);
+		private bool[] Is_ShapesInGrid = new bool[7];
 		private int Counting = 0;
 		/// <summary>
-		/// One slot per piece. A slot is set to 1 once that piece has matched a grid cell and is
-		/// never set back to 0 in this class, so a piece counts as placed even after it leaves the
-		/// grid.
+		/// One slot per piece. A slot is set to 1 once that piece has matched a grid cell, and each
+		/// release clears them all before the pieces are checked again.
 		/// </summary>
 		private int[] CountingCube = new int[6];
 		public bool PauseToHome;
